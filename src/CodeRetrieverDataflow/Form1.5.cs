@@ -119,6 +119,25 @@ namespace CodeRetrieverDataflow
          retrieveText.Focus();
       }
 
+      // A selection may start only where a line starts and end only where a line ends, leaving
+      // out nothing but blanks on its first and last lines.
+      private bool GoodSelection(ref string selText)
+      {
+         var before = retrieveText.Text.Substring(0, retrieveText.SelectionStart);
+         before = before.Substring(before.LastIndexOf('\n') + 1);
+
+         var after = selText.EndsWith("\n") ? "" :
+                     retrieveText.Text.Substring(retrieveText.SelectionStart + retrieveText.SelectionLength).Split('\n')[0];
+
+         if (before.Trim().Length > 0 || after.Trim().Length > 0)
+         {
+            ProcessErrors("Error!", 1);
+            return false;
+         }
+
+         return true;
+      }
+
       private void renumBoxButton_Click(object sender, EventArgs e)
       {
          if (retrieveText.SelectedText.Length > 0)
@@ -179,6 +198,50 @@ namespace CodeRetrieverDataflow
                ModeSetRetJS();
                prevRetrieveMode = retrieverMode.retrieveJS;
                break;
+         }
+      }
+
+      private void ModeSetRetJS()
+      {
+         retMode = retrieverMode.retrieveJS;
+         retrieveJSCodeToolStripMenuItem.Checked = true;
+         retrieveRubyCodeToolStripMenuItem.Checked = false;
+         convertRubyToJSToolStripMenuItem.Checked = false;
+         // In JS mode the globals button only says whether a conversion declares its variables.
+         generateGlobalsButton.Text = "Gen Variables: OFF";
+      }
+
+      private void ProcessMode(retrieverMode mode)
+      {
+         if (mode == retrieverMode.retrieveJS)
+         {
+            ModeSetRetJS();
+            prevRetrieveMode = mode;
+            return;
+         }
+
+         retMode = mode;
+         retrieveJSCodeToolStripMenuItem.Checked = false;
+         retrieveRubyCodeToolStripMenuItem.Checked = (mode == retrieverMode.retrieveRuby);
+         convertRubyToJSToolStripMenuItem.Checked = (mode == retrieverMode.convertRubyToJS);
+
+         if (mode == retrieverMode.retrieveRuby)
+         {
+            generateGlobalsButton.Text = "Generate Globals";
+            prevRetrieveMode = mode;
+         }
+         else
+         {
+            // The Ruby code is read from the clipboard; prevRetrieveMode keeps the retrieve mode
+            // that was left.
+            var converter = new DataFlowConverter.ConvertRuby(ref xmlDocument,
+                                                              generateGlobalsButton.Text == "Gen Variables: ON");
+            converter.DoConversion();
+
+            if (converter.convertStr != null)
+            {
+               retrieveText.Text = converter.convertStr;
+            }
          }
       }
 

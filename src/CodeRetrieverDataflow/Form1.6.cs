@@ -289,6 +289,24 @@ namespace CodeRetrieverDataflow
         }
 
         /// <summary>
+        /// Load the dataflow XML document that the retrieve and convert jobs read.
+        /// </summary>
+        /// <param name="fileName">The name of the dataflow XML file.</param>
+        public void SetXmlDocument(string fileName)
+        {
+            try
+            {
+                xmlDocument = XDocument.Load(fileName);
+            }
+            catch (Exception exc)
+            {
+                // The readers report a null document when they are used.
+                xmlDocument = null;
+                MessageBox.Show(exc.ToString(), String.Format("Could not load {0}.", fileName), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
         /// Look for a box bracket in an XML docuement based
         /// on the mnemonic, and then retrieve that box's
         /// relevant data.
@@ -472,7 +490,7 @@ namespace CodeRetrieverDataflow
         /// <param name="errNum">The index to the message to show in an internal array.</param>
         /// <param name="var1">Variable that can be inserted into a message.</param>
         /// <param name="var2">Variable that can be inserted into a message.</param>
-        public void ProcessErrors(string errType, int errNum, string var1, string var2)
+        public void ProcessErrors(string errType, int errNum, string var1 = null, string var2 = null)
         {
             // The array index is the error number callers pass in, so new messages must only be
             // appended at the end. Inserting in the middle would shift every existing number.
@@ -760,6 +778,90 @@ namespace CodeRetrieverDataflow
             
 
             return gc;
+        }
+
+        /// <summary>
+        /// Retrieve the Selection List's dataflow code into the
+        /// Dataflow Code window at the caret, replacing a selection.
+        /// Inside a Dependents or Officers group the code is repeated
+        /// once per dependent or officer, shifted by the Box Offset.
+        /// A selected condition wraps the retrieved code.
+        /// </summary>
+        public void RetrieveDataflow()
+        {
+            string retrieveStr = "";
+            string blockType = null;
+            int numBlocks = 1;
+            int boxOffsetValue = 0;
+            CondExp expInfo = null;
+
+            List<string> dfStrList = ModifyDf(dfObjectList);
+
+            if (dfStrList.Count == 0)
+            {
+                ProcessErrors("Error!", 16, "ModifyDf(dfObjectList)  \n\n  Which was called from:\n\n  RetrieveDataflow()");
+                retrieveText.Focus();
+                return;
+            }
+
+            if (tagListLocked)
+            {
+                if (Regex.IsMatch(mnemonic, @"^IND\|DEPENDENTS"))
+                {
+                    numBlocks = numDependents;
+                    blockType = "dependent";
+                }
+                else
+                {
+                    numBlocks = Regex.IsMatch(mnemonic, @"^EQU SUCCESSOR\|") ? numEquSuccOfficers : numEquPredOfficers;
+                    blockType = "officer";
+                }
+
+                if (boxOffsetEntry.Text.Length > 0)
+                {
+                    // The same check as the truncation width: one to three digits.
+                    if (!Regex.IsMatch(boxOffsetEntry.Text, @"^\d{1,3}$"))
+                    {
+                        ProcessErrors("Error!", 13, boxOffsetEntry.Text, "Box Offset");
+                        boxOffsetEntry.Select();
+                        return;
+                    }
+
+                    int.TryParse(boxOffsetEntry.Text, out boxOffsetValue);
+                }
+
+                if (numBlocks > 1 && boxOffsetValue == 0)
+                {
+                    ProcessErrors("Error!", 8, blockType);
+                    boxOffsetEntry.Select();
+                    return;
+                }
+
+                if (numBlocks == 1 && boxOffsetValue > 0)
+                {
+                    ProcessErrors("Warning!", 9, blockType);
+                    boxOffsetValue = 0;
+                }
+            }
+
+            if (condList.SelectedIndices.Count > 0)
+            {
+                expInfo = GetCond(profileTag, condList);
+            }
+
+            // Inside a condition the code is indented and the closing line follows the last
+            // block directly.
+            retrieveStr = DoCommonBlocks(retrieveStr, numBlocks, expInfo != null, expInfo != null, boxOffsetValue, dfStrList, blockType);
+
+            if (expInfo != null)
+            {
+                retrieveStr = expInfo.IfStr + retrieveStr + (expInfo.ElseStr ?? "") +
+                              string.Format("{0}\n", retMode == retrieverMode.retrieveJS ? "}" : "end");
+                condList.ClearSelected();
+            }
+
+            retrieveText.SelectedText = retrieveStr;
+            retrieveText.Focus();
         }
 
         /// <summary>
@@ -1120,7 +1222,7 @@ namespace CodeRetrieverDataflow
                     DisplayMnemonicList("entity");
                     profileArray = entProfileArray;
                     break;
-                case "Ixvenor":
+                case "Equifax":
                     DisplayMnemonicList("ixvenor");
                     mnemonic = "EQU|";
                     profileArray = equProfileArray;

@@ -12,6 +12,59 @@ namespace CodeRetrieverDataflow
 {
     public partial class Form1 : Form
     {
+        #region Fields
+
+        // Set while debugging the conversion; ConvertRuby.SetBlocks then converts nothing.
+        public static bool debug = false;
+
+        // The mnemonic being built from the lists, null until a profile is chosen.
+        private string mnemonic = null;
+        private string profile = null;
+        private string profileTag = "";
+        // Set while the tag list shows a Dependents or Officers group.
+        private bool tagListLocked = false;
+        private string curDir = "";
+        private List<FormBox> formBoxList = new List<FormBox>();
+
+        // The Selection List's entries, and the entry being inserted or renumbered.
+        private DataFlow dfObject = null;
+        private List<DataFlow> dfObjectList = new List<DataFlow>();
+
+        // Each profile, sub-profile and group keeps its own Selection List while another is shown.
+        private List<DataFlow> indivMnemonicList = new List<DataFlow>();
+        private List<DataFlow> indivDepMnemonicList = new List<DataFlow>();
+        private List<DataFlow> entityMnemonicList = new List<DataFlow>();
+        private List<DataFlow> fidMnemonicList = new List<DataFlow>();
+        private List<DataFlow> prepMnemonicList = new List<DataFlow>();
+        private List<DataFlow> equGenMnemonicList = new List<DataFlow>();
+        private List<DataFlow> equSuccMnemonicList = new List<DataFlow>();
+        private List<DataFlow> equSuccOffMnemonicList = new List<DataFlow>();
+        private List<DataFlow> equPredMnemonicList = new List<DataFlow>();
+        private List<DataFlow> equPredOffMnemonicList = new List<DataFlow>();
+        private List<DataFlow> equStateMnemonicList = new List<DataFlow>();
+
+        // How many dependents or officers a group retrieves, and the box offset of each group.
+        private int numDependents = 1;
+        private int numEquSuccOfficers = 1;
+        private int numEquPredOfficers = 1;
+        private string indivDepOffset = "";
+        private string equSuccOfficOffset = "";
+        private string equPredOfficOffset = "";
+
+        private retrieverMode retMode = retrieverMode.retrieveRuby;
+        private retrieverMode prevRetrieveMode = retrieverMode.retrieveRuby;
+
+        // The dataflow data, shipped next to the program.
+        private System.Xml.Linq.XDocument xmlDocument = null;
+        private string xmlFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dataflow.xml");
+
+        #endregion
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
         #region XML  file:
 
         /// <summary>
@@ -168,6 +221,29 @@ namespace CodeRetrieverDataflow
 
         #endregion
 
+
+        /// <summary>
+        /// Loads the box numbers from an RBW file and lists the boxes.
+        /// </summary>
+        private void rBWFileBoxNumbersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string path = GetFileName(curDir, "RBW");
+
+            if (!string.IsNullOrEmpty(path))
+            {
+                curDir = Path.GetDirectoryName(path);
+
+                form_box_list_label.Text = String.Format("{0} Box List",
+                    Path.GetFileNameWithoutExtension(path).ToUpper());
+
+                formBoxListBox.Items.Clear();
+
+                formBoxList = BuildBoxArrayRbw(path);
+
+                foreach (FormBox fb in formBoxList)
+                    formBoxListBox.Items.Add(fb.Box);
+            }
+        }
 
         
         private void individualToolStripMenuItem_Click(object sender, EventArgs e)

@@ -14,7 +14,7 @@ namespace ProcessRubyScript
 
         public RubyExpression()
         {
-            _rubyExe = "c:\\ruby\\bin\\rubyw.exe";
+            _rubyExe = CodeRetrieverDataflow.Properties.Settings.Default.RubyExe;
             SetupGetTruncProcess();
 
 			_getTruncScript = @"
