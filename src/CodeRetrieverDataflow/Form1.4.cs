@@ -654,6 +654,7 @@ namespace CodeRetrieverDataflow
                     if (!this.mnemonicListBox.SelectedIndices.Contains(ndx))
                     {
                         ProcessErrors("Error!", 3, null, null);
+                        if (this.renumList.Items.Count == 0) this.dfObject = null;
                         return;
                     }
                 }

@@ -84,7 +84,7 @@ namespace CodeRetrieverDataflow.Tests
             return Get<ListBox>(list).Items.Cast<object>().Select(o => o.ToString()).ToArray();
         }
 
-        /// <summary>The number of the last error message shown, found by its text.</summary>
+        /// <summary>The text of the last message box shown.</summary>
         public string LastMessage
         {
             get { return Messages.Count > 0 ? Messages[Messages.Count - 1] : null; }
