@@ -271,9 +271,6 @@ namespace CodeRetrieverDataflow
       {
          Properties.Settings.Default.DefaultMode = retMode.ToString();
          Properties.Settings.Default.Save();
-         // This changes only the in-memory app settings for this run; the persisted default comes
-         // from the user settings saved above.
-         ConfigurationManager.AppSettings["DefaultMode"] = retMode.ToString();
       }
 
       private void dataFlowCodeToolStripMenuItem_Click(object sender, EventArgs e)

@@ -88,9 +88,7 @@ namespace CodeRetrieverDataflow.Tests
                 using (var d = new FormDriver())
                 {
                     d.Click("retrieveRubyCodeToolStripMenuItem");
-                    // The handler's last line writes the read-only AppSettings, which Mono refuses.
-                    try { d.Click("setCurrentModeAsDefaultToolStripMenuItem"); }
-                    catch (NotSupportedException) { }
+                    d.Click("setCurrentModeAsDefaultToolStripMenuItem");
                 }
                 settings.DefaultMode = "retrieveJS";
                 settings.Reload();
