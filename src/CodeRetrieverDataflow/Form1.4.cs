@@ -23,6 +23,9 @@ namespace CodeRetrieverDataflow
             if (subTagCombList.SelectedIndex != -1)
             {
                 var selItem = ((string)subTagCombList.SelectedItem).ToUpper();
+                // The manipulation list is cleared for "<NONE>" too, so a matching branch below
+                // does not add its items again after the old ones.
+                this.manipList.Items.Clear();
 
                 // assign the value selected to the mnemonic
                 if (selItem != "<NONE>")
@@ -35,10 +38,6 @@ namespace CodeRetrieverDataflow
                     this.mnemonic = string.Format("{0}::{1}",
                         this.mnemonic.IndexOf("::") > -1 ? this.mnemonic.Substring(0, this.mnemonic.IndexOf("::")) : this.mnemonic,
                         selItem);
-                    // The manipulation list is cleared only when a real sub-tag is chosen. With
-                    // "<NONE>" the old items stay, and a matching branch below adds its items
-                    // again after them.
-                    this.manipList.Items.Clear();
                 }
 
                 // individual|spouse|business>address::zip - zip manipulation list
@@ -1001,9 +1000,9 @@ namespace CodeRetrieverDataflow
                             prflCode = prflCode + "\n";
                         }
                         this.retrieveText.SelectedText = prflCode;
-                        // The caret is shifted by the inserted length minus one. The selection
-                        // length is restored unchanged.
-                        this.retrieveText.SelectionStart = selStrt + prflCode.Length - 1;
+                        // The caret, now just after the inserted text, gives the inserted length as
+                        // the control counts it. The selection length is restored unchanged.
+                        this.retrieveText.SelectionStart = selStrt + this.retrieveText.SelectionStart;
                         this.retrieveText.SelectionLength = selLen;
                     }
                     else if (this.retMode == retrieverMode.retrieveRuby)

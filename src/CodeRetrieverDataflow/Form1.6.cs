@@ -8,6 +8,7 @@ using Ionic.Zip;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using System.IO;
+using System.Globalization;
 
 namespace CodeRetrieverDataflow
 {
@@ -52,6 +53,7 @@ namespace CodeRetrieverDataflow
             {
                 fileName = fileDialog.FileName;
             }
+            fileDialog.Dispose();
 
             return fileName;
         }
@@ -139,7 +141,7 @@ namespace CodeRetrieverDataflow
                         // The match is anchored to the start of the line, so only lines that begin
                         // with a box name count. Each match is stored with "NO XML" in place of a
                         // width.
-                        Match m = Regex.Match(line, @"^box(\d+_\d+|box\d+)");
+                        Match m = Regex.Match(line, @"^(box\d+_\d+|box\d+)");
 
                         if (m.Success)
                         {
@@ -233,7 +235,7 @@ namespace CodeRetrieverDataflow
                         if (m.Success)
                         {
                             // Convert to a fixed point value. Also, .NET's float.ToString() doesn't work properly in some cases.
-                            bBoxWidth = (float)Math.Round((Convert.ToSingle(m.Groups[2].Value) * 10.0f) - (Convert.ToSingle(m.Groups[1].Value) * 10.0f));
+                            bBoxWidth = (float)Math.Round((Convert.ToSingle(m.Groups[2].Value, CultureInfo.InvariantCulture) * 10.0f) - (Convert.ToSingle(m.Groups[1].Value, CultureInfo.InvariantCulture) * 10.0f));
                         }
 
                         // Font name or type.
@@ -312,7 +314,7 @@ namespace CodeRetrieverDataflow
         /// relevant data.
         /// </summary>
         /// <param name="mnemonic">The mnemonic to search for.</param>
-        /// <param name="getJS">True retrieves JS code, False retreives nothing.</param>
+        /// <param name="getJS">True retrieves JS code, False retrieves Ruby code.</param>
         /// <returns>A DataFlow object containing the
         /// relevant data.</returns>
         public DataFlow GetDataflowByMnemonic(string mnemonic, bool getJS)
@@ -370,7 +372,7 @@ namespace CodeRetrieverDataflow
                                 dfObject.BoxDesc = e.Value.Split('|').ToList();
                                 errFlagAccum++;
                             }
-                            else if (e.Name == "JavaScriptCode")
+                            else if (e.Name == "JavaScriptCode" || e.Name == "RubyCode")
                             {
                                 dfObject.DataFlowCode = e.Value;
                                 errFlagAccum++;
@@ -515,9 +517,9 @@ namespace CodeRetrieverDataflow
                                      String.Format("  Generate $ Variables Error:\n\n  {0}  Is already present in Dataflow Code window.\n\n  Operation aborted.\n", var1),
                                      "  Settings Property Default Mode Error:\n\n  The Settings Property contains a bad mode value.\n\n  The Retriever will default to 'Retrieve Ruby Code'.\n"};
 
-            MessageBoxIcon mbi = (errType == "Error") ? MessageBoxIcon.Error : MessageBoxIcon.Warning;
+            MessageBoxIcon mbi = errType.StartsWith("Error") ? MessageBoxIcon.Error : MessageBoxIcon.Warning;
 
-            MessageBox.Show(messageArray[errNum], errType, MessageBoxButtons.OK, (errType == "Error") ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
+            MessageBox.Show(messageArray[errNum], errType, MessageBoxButtons.OK, errType.StartsWith("Error") ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
         }
 
 
@@ -620,7 +622,7 @@ namespace CodeRetrieverDataflow
                         // The replacement value is upper-cased so that a later pass cannot match
                         // it again as an old lower-case box name. The line below turns "BOX" back
                         // into "box".
-                        tailStr = tailStr.Replace(dfObjList[i].BoxNum[j], dfObjList[i].NewBoxNum[j].ToUpper());
+                        tailStr = Regex.Replace(tailStr, @"\b" + Regex.Escape(dfObjList[i].BoxNum[j]) + @"\b", dfObjList[i].NewBoxNum[j].ToUpper());
                     }
 
                     tailStr = tailStr.Replace("BOX", "box");
@@ -958,9 +960,9 @@ namespace CodeRetrieverDataflow
 
             if (checkBox1.Checked)
             {
-                s = match.Value.Split('1');
+                s = match.Value.Split('x');
                 int.TryParse(s[1], out newNum);
-                return String.Format("{0}{1}", s[0], (newNum + offset + 1));
+                return String.Format("{0}x{1}", s[0], (newNum + offset));
             }
             else
             {

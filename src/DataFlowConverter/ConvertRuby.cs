@@ -486,7 +486,7 @@ namespace DataFlowConverter
 					// Box names pair up by position: the i-th XML box takes the i-th distinct Ruby
 					// box, in order of first appearance. If there are fewer Ruby boxes than XML
 					// boxes, this throws and the block fails.
-					newStr = newStr.Replace(retBlock.javaBoxes[i], retBlock.rubyBoxes[i].ToUpper());
+					newStr = Regex.Replace(newStr, @"\b" + Regex.Escape(retBlock.javaBoxes[i]) + @"\b", retBlock.rubyBoxes[i].ToUpper());
 				}
 				// Ruby box names are upper-cased while they are substituted and lowered
 				// afterwards.
@@ -679,13 +679,14 @@ namespace DataFlowConverter
 		{
 			_varList.Clear();
 			_profileList.Clear();
-			_truncList.Clear();
-			_rubyExprList.Clear();
+			_truncList?.Clear();
+			_rubyExprList?.Clear();
 			_rubyHashList.Clear();
 			_filterList.Clear();
 			_notRetBlkList.Clear();
 			_retBlkList.Clear();
 			_zeroBlkList.Clear();
+			convertStr = null;
 		}
 		
 		#region Create MD5 Hash
@@ -698,6 +699,7 @@ namespace DataFlowConverter
 			HashAlgorithm h = GetHashAlgorithm("MD5");
 
 			byte[] Result = h.ComputeHash(Source);
+			h.Dispose();
 
 			// Only the first 8 of the 16 MD5 bytes are used, read with the machine's byte order.
 			ulong i = BitConverter.ToUInt64(Result, 0);
@@ -773,7 +775,7 @@ namespace DataFlowConverter
 			if (tempCode.Length > 0)
 			{
 				tempCode = Regex.Replace(tempCode, @"[\t\n]+", "");
-				tempCode = Regex.Replace(tempCode, @"\[\s*-?\s*\d+\s*,\s*\d+\s*\]", ""); // documents_recorded_book_date[-1, -10] becomes documents_recorded_book_date
+				tempCode = Regex.Replace(tempCode, @"\[\s*-?\s*\d+\s*,\s*-?\s*\d+\s*\]", ""); // documents_recorded_book_date[-1, -10] becomes documents_recorded_book_date
 				tempCode = Regex.Replace(tempCode, @"box\d+_\d+", "box"); // indiscriminately collapse all box#_#s to box
 				tempCode = Regex.Replace(tempCode, @".dependent\d_", ".dependent#_");
 				tempCode = Regex.Replace(tempCode, @".succ_officer\d_", ".succ_officer#_");

@@ -351,6 +351,7 @@ namespace ProcessRubyScript
             List<string> _retVal = _output.Split(new char[] { expr_sep }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
             
             _process.WaitForExit();
+            _process.Dispose();
             
             return _retVal;
         }

@@ -69,9 +69,10 @@ namespace CodeRetrieverDataflow.Tests
                     "box1_1 = individual.first_name\n" +
                     "  box1_2 = indented, so not a box line\n" +
                     "box12_3 = individual.ssn\n" +
+                    "box5 = individual.blind\n" +
                     "# ****** Calculations ******\n" +
                     "box9_9 = after the banner\n");
-                Assert.Equal(new[] { "box1_1=NO XML", "box12_3=NO XML" }, Boxes(d.Form.BuildBoxArrayRbw(rbw)));
+                Assert.Equal(new[] { "box1_1=NO XML", "box12_3=NO XML", "box5=NO XML" }, Boxes(d.Form.BuildBoxArrayRbw(rbw)));
             }
         }
     }

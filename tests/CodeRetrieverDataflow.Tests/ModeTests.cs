@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace CodeRetrieverDataflow.Tests
@@ -48,6 +49,21 @@ namespace CodeRetrieverDataflow.Tests
         }
 
         [Fact]
+        public void AConverterUsedAgainGivesOnlyTheNewConversion()
+        {
+            using (var d = new FormDriver())
+            {
+                var xml = d.Get<XDocument>("xmlDocument");
+                var converter = new DataFlowConverter.ConvertRuby(ref xml, false);
+                FormDriver.CopyToClipboard("print 'box7_1', individual.first_name\n");
+                converter.DoConversion();
+                FormDriver.CopyToClipboard("print 'box8_1', individual.first_name\n");
+                converter.DoConversion();
+                Assert.Equal(SetValue + "'box8_1', individual.first_name);\n", converter.convertStr);
+            }
+        }
+
+        [Fact]
         public void TruncationDataReportsEachTruncatedBoxAndDiffForConflictingLengths()
         {
             FormDriver.CopyToClipboard("ssn = individual.ssn[0,3]\nprint 'box2_1', ssn\nfname = individual.first_name\n" +
@@ -71,6 +87,9 @@ namespace CodeRetrieverDataflow.Tests
                 Assert.True(ruby.Checked && !js.Checked);
                 Assert.Equal("Generate Globals", button.Text);
                 Assert.Equal(retrieverMode.retrieveRuby, (retrieverMode)d.Get<object>("retMode"));
+                SelectionListTests.Build(d, "First Name");
+                d.Click("retrieveButton");
+                Assert.Equal("print 'box1_1', individual.first_name\n\n", SelectionListTests.Code(d).Text);
 
                 d.Click("retrieveJSCodeToolStripMenuItem");
                 Assert.True(js.Checked && !ruby.Checked);

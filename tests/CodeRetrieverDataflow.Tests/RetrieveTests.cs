@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -57,6 +58,43 @@ namespace CodeRetrieverDataflow.Tests
                 d.Click("retrieveButton");
                 Assert.Equal(Dep(1, 0) + Dep(2, 10), Code(d).Text);
                 Assert.Empty(d.Messages);
+            }
+        }
+
+        [Fact]
+        public void ShortBoxNumbersShiftEachDependentsPlainBoxesByTheOffset()
+        {
+            using (var d = new FormDriver())
+            {
+                d.Get<CheckBox>("checkBox1").Checked = true;
+                d.Set("formBoxList", new List<FormBox> { new FormBox("box5", "MAN"), new FormBox("box11", "MAN") });
+                d.Get<ListBox>("formBoxListBox").Items.AddRange(new[] { "box5", "box11" });
+                d.Build("Individual", "Dependents");
+                d.Pick("tagList", "2 Dependents");
+                d.Pick("subTagList", "Name");
+                d.Pick("subTagCombList", "First Name");
+                d.Click(Ren);
+                Select(d, "renumList", 0, 1);
+                Select(d, "formBoxListBox", 0, 1);
+                d.Click("renumModifyButton");
+                d.Click(Ins);
+                Type(d, "boxOffsetEntry", "10");
+                d.Click("retrieveButton");
+                Assert.Equal(string.Format("{0}'box5', individual.dependent1_first_name);\n{0}'box11', individual.dependent1_last_name);\n\n" +
+                                           "{0}'box15', individual.dependent2_first_name);\n{0}'box21', individual.dependent2_last_name);\n\n", Set), Code(d).Text);
+            }
+        }
+
+        [Fact]
+        public void RenumberingABoxLeavesALongerBoxNameThatStartsWithItAlone()
+        {
+            using (var d = new FormDriver())
+            {
+                var df = new DataFlow("M") { DataFlowCode = Set + "'box1_1', a);\n" + Set + "'box1_12', b);" };
+                df.BoxNum.AddRange(new[] { "box1_1", "box1_12" });
+                df.NewBoxNum.AddRange(new[] { "box7_1", "box7_2" });
+                df.BoxWidth.AddRange(new[] { "", "" });
+                Assert.Equal(new[] { Set + "'box7_1', a);\n" + Set + "'box7_2', b);\n" }, d.Form.ModifyDf(new List<DataFlow> { df }));
             }
         }
 
