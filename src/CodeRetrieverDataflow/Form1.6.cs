@@ -519,7 +519,7 @@ namespace CodeRetrieverDataflow
 
             MessageBoxIcon mbi = errType.StartsWith("Error") ? MessageBoxIcon.Error : MessageBoxIcon.Warning;
 
-            MessageBox.Show(messageArray[errNum], errType, MessageBoxButtons.OK, errType.StartsWith("Error") ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
+            MessageBox.Show(messageArray[errNum], errType, MessageBoxButtons.OK, mbi);
         }
 
 
