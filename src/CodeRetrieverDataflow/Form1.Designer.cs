@@ -49,7 +49,7 @@ namespace CodeRetrieverDataflow
             this.boxOffsetEntry = new System.Windows.Forms.TextBox();
             this.form_box_list_label = new System.Windows.Forms.Label();
             this.formBoxListBox = new System.Windows.Forms.ListBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.shortBoxNumCheckBox = new System.Windows.Forms.CheckBox();
             this.condLabel = new System.Windows.Forms.Label();
             this.condList = new System.Windows.Forms.ListBox();
             this.condButton = new System.Windows.Forms.Button();
@@ -255,7 +255,7 @@ namespace CodeRetrieverDataflow
             this.tagList.Name = "tagList";
             this.tagList.Size = new System.Drawing.Size(250, 150);
             this.tagList.TabIndex = 4;
-            this.tagList.SelectedIndexChanged += new System.EventHandler(this.tag_list_SelectedIndexChanged);
+            this.tagList.SelectedIndexChanged += new System.EventHandler(this.tagList_SelectedIndexChanged);
             // 
             // subTagLabel
             // 
@@ -356,14 +356,14 @@ namespace CodeRetrieverDataflow
             this.formBoxListBox.Size = new System.Drawing.Size(200, 330);
             this.formBoxListBox.TabIndex = 15;
             // 
-            // checkBox1
+            // shortBoxNumCheckBox
             // 
-            this.checkBox1.Location = new System.Drawing.Point(275, 406);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(200, 20);
-            this.checkBox1.TabIndex = 16;
-            this.checkBox1.Text = "Short box numbers (boxN)";
-            this.checkBox1.UseVisualStyleBackColor = true;
+            this.shortBoxNumCheckBox.Location = new System.Drawing.Point(275, 406);
+            this.shortBoxNumCheckBox.Name = "shortBoxNumCheckBox";
+            this.shortBoxNumCheckBox.Size = new System.Drawing.Size(200, 20);
+            this.shortBoxNumCheckBox.TabIndex = 16;
+            this.shortBoxNumCheckBox.Text = "Short box numbers (boxN)";
+            this.shortBoxNumCheckBox.UseVisualStyleBackColor = true;
             // 
             // condLabel
             // 
@@ -682,7 +682,7 @@ namespace CodeRetrieverDataflow
             this.Controls.Add(this.boxOffsetPanel);
             this.Controls.Add(this.form_box_list_label);
             this.Controls.Add(this.formBoxListBox);
-            this.Controls.Add(this.checkBox1);
+            this.Controls.Add(this.shortBoxNumCheckBox);
             this.Controls.Add(this.condLabel);
             this.Controls.Add(this.condList);
             this.Controls.Add(this.condButton);
@@ -760,7 +760,7 @@ namespace CodeRetrieverDataflow
         private System.Windows.Forms.TextBox boxOffsetEntry;
         private System.Windows.Forms.Label form_box_list_label;
         private System.Windows.Forms.ListBox formBoxListBox;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox shortBoxNumCheckBox;
         private System.Windows.Forms.Label condLabel;
         private System.Windows.Forms.ListBox condList;
         private System.Windows.Forms.Button condButton;

@@ -638,11 +638,11 @@ namespace CodeRetrieverDataflow
                         newLineStr = line;
 
                         // JS mode looks for storage setValue calls and Ruby mode looks for print
-                        // statements. checkBox1 chooses between the plain boxN form and the boxN_M
-                        // form.
+                        // statements. shortBoxNumCheckBox chooses between the plain boxN form and
+                        // the boxN_M form.
                         if(doRbwSubstrOffset)
                         {
-                            if(checkBox1.Checked)
+                            if(shortBoxNumCheckBox.Checked)
                             {
                                 m = Regex.Match(line, @"(\s*SFForms.StorageManager.setValue\(formInstanceId\s*,\s*[""'])(box\d+)([""']\s*,\s*)(.+)");
                             }
@@ -958,7 +958,7 @@ namespace CodeRetrieverDataflow
             int newNum;
             string[] s = new string[2]{ "", "" }; ;
 
-            if (checkBox1.Checked)
+            if (shortBoxNumCheckBox.Checked)
             {
                 s = match.Value.Split('x');
                 int.TryParse(s[1], out newNum);
@@ -1077,7 +1077,7 @@ namespace CodeRetrieverDataflow
         {
             switch (listId)
             {
-                case "ixvenor":
+                case "equifax":
                     // This profile always starts with a new empty list, so earlier entries are not
                     // kept.
                     dfObjectList = new List<DataFlow>();
@@ -1134,9 +1134,10 @@ namespace CodeRetrieverDataflow
                 {
                     string s = dfo.NewBoxNum[i];
 
-                    if (checkBox1.Checked)
+                    if (shortBoxNumCheckBox.Checked)
                     {
-                        // With checkBox1 on, only the part after the last underscore is shown.
+                        // With shortBoxNumCheckBox on, only the part after the last underscore is
+                        // shown.
                         boxStr = s.Substring(s.LastIndexOf('_') + 1);
                     }
                     else
@@ -1225,7 +1226,7 @@ namespace CodeRetrieverDataflow
                     profileArray = entProfileArray;
                     break;
                 case "Equifax":
-                    DisplayMnemonicList("ixvenor");
+                    DisplayMnemonicList("equifax");
                     mnemonic = "EQU|";
                     profileArray = equProfileArray;
                     break;

@@ -18,7 +18,7 @@ namespace CodeRetrieverDataflow
         //************************
 
         // Tag list of the Individual profile. Each tag upper-cased after "IND|" is a case label
-        // in tag_list_SelectedIndexChanged.
+        // in tagList_SelectedIndexChanged.
         private string[] indivProfileArray = new string[]
         {
             "Individual", "Spouse", "Individual+Spouse", "Business", "Business/Individual",

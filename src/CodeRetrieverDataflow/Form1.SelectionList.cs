@@ -409,7 +409,7 @@ namespace CodeRetrieverDataflow
                 for (var i = 0; i < this.dfObject.BoxNum.Count; i++ )
                 {
                     var num = this.dfObject.BoxNum[i];
-                    if (checkBox1.Checked)
+                    if (shortBoxNumCheckBox.Checked)
                         boxNum = num.Substring(0,3) + num.Substring(num.LastIndexOf('_') + 1);
                     else
                         boxNum = this.dfObject.BoxNum[i];
@@ -455,7 +455,7 @@ namespace CodeRetrieverDataflow
                     for (var i = 0; i < this.dfObject.NewBoxNum.Count; i++)
                     {
                         var num = this.dfObject.NewBoxNum[i];
-                        if (checkBox1.Checked)
+                        if (shortBoxNumCheckBox.Checked)
                             boxNum = num.Substring(num.LastIndexOf('_') + 1);
                         else
                             boxNum = this.dfObject.NewBoxNum[i];
@@ -556,7 +556,7 @@ namespace CodeRetrieverDataflow
                 for (var i = 0; i < this.dfObject.NewBoxNum.Count; i++)
                 {
                     var num = this.dfObject.NewBoxNum[i];
-                    if (checkBox1.Checked)
+                    if (shortBoxNumCheckBox.Checked)
                     {
                         boxNum = num.Substring(num.LastIndexOf('_') + 1);
                     }
@@ -596,7 +596,7 @@ namespace CodeRetrieverDataflow
                 for (var i = 0; i < this.dfObject.NewBoxNum.Count; i++)
                 {
                     var num = this.dfObject.NewBoxNum[i];
-                    if (checkBox1.Checked)
+                    if (shortBoxNumCheckBox.Checked)
                         boxNum = num.Substring(num.LastIndexOf('_') + 1);
                     else
                         boxNum = this.dfObject.NewBoxNum[i];

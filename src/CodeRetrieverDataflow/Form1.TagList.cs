@@ -17,7 +17,7 @@ namespace CodeRetrieverDataflow
 		/// holds group members rather than tags, so the same handler also counts members and
 		/// handles &lt;RETURN&gt;.
 		/// </summary>
-		private void tag_list_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void tagList_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// SelectedIndex is -1 when the selection is cleared, for example while the tag list is
 			// being refilled, so nothing is rebuilt then.

@@ -66,7 +66,7 @@ namespace CodeRetrieverDataflow.Tests
         {
             using (var d = new FormDriver())
             {
-                d.Get<CheckBox>("checkBox1").Checked = true;
+                d.Get<CheckBox>("shortBoxNumCheckBox").Checked = true;
                 d.Set("formBoxList", new List<FormBox> { new FormBox("box5", "MAN"), new FormBox("box11", "MAN") });
                 d.Get<ListBox>("formBoxListBox").Items.AddRange(new[] { "box5", "box11" });
                 d.Build("Individual", "Dependents");
