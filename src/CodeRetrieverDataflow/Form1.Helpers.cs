@@ -179,7 +179,7 @@ namespace CodeRetrieverDataflow
                 float bBoxWidth = 0.0f;
                 float faceSize = 0.0f;
                 Match m;
-                bool entOrFid = false; // Used to know when to move to a new box.
+                bool boxPending = false; // Used to know when to move to a new box.
 
                 // Create an instance of a StreamReader to read from a file.
                 // The using statement also closes the StreamReader.
@@ -200,7 +200,7 @@ namespace CodeRetrieverDataflow
                             // A box is saved only when the next ref is seen, because its bbox and
                             // font lines follow its ref. The first ref only turns this flag on,
                             // since nothing is pending yet.
-                            if (entOrFid)
+                            if (boxPending)
                             {
                                 // No matching fixed-width font line was seen for this box, so it
                                 // gets the "MAN" marker instead of a character count.
@@ -220,7 +220,7 @@ namespace CodeRetrieverDataflow
                             }
                             else
                             {
-                                entOrFid = true;
+                                boxPending = true;
                             }
 
                             boxName = m.Groups[1].Value;
@@ -609,7 +609,7 @@ namespace CodeRetrieverDataflow
                 string tailStr, prependStr, postStr, modLineStr, newLineStr;
                 int bindex, spacesToDelete = 0;
                 Match m;
-                bool doRbwSubstrOffset = (retMode == retrieverMode.retrieveJS);
+                bool jsMode = (retMode == retrieverMode.retrieveJS);
 
                 for (int i = 0; i < dfObjList.Count; ++i)
                 {
@@ -640,7 +640,7 @@ namespace CodeRetrieverDataflow
                         // JS mode looks for storage setValue calls and Ruby mode looks for print
                         // statements. shortBoxNumCheckBox chooses between the plain boxN form and
                         // the boxN_M form.
-                        if(doRbwSubstrOffset)
+                        if(jsMode)
                         {
                             if(shortBoxNumCheckBox.Checked)
                             {
@@ -673,14 +673,14 @@ namespace CodeRetrieverDataflow
                             {
                                 // The trailing call close (JS) or trailing if clause (Ruby) is
                                 // removed, so only the value expression gets wrapped.
-                                tailStr = Regex.Replace(tailStr, doRbwSubstrOffset ? @"\s*\);$" : @" +if.+$", "$'");
+                                tailStr = Regex.Replace(tailStr, jsMode ? @"\s*\);$" : @" +if.+$", "$'");
 
                                 // The value is escaped and only its first occurrence is replaced,
                                 // so regex symbols in the code are matched literally. Example:
                                 // width 5 turns x into (x).substr(0,5) in JS or x[0,5] in Ruby.
                                 Regex r = new Regex(Regex.Escape(tailStr));
 
-                                if (doRbwSubstrOffset)
+                                if (jsMode)
                                 {
                                     newLineStr = r.Replace(line, string.Format("({0}).substr(0,{1})", tailStr, spacesToDelete), 1);
                                 }

@@ -628,7 +628,7 @@ namespace CodeRetrieverDataflow
             // no selection, and 20 or 21 means a contiguous selection.
             var position = 0;      // 0 = no selection, 20 = contiguous selection; +1 if the mnemonic is already listed
             int width;
-            string runDfBox2, boxNum, boxWidth, boxWidthFmtd;
+            string listItem, boxNum, boxWidth, boxWidthFmtd;
             var mnemArr = new List<string>();
 
             // With no working object from the renumber panel, the current mnemonic is looked up.
@@ -678,7 +678,7 @@ namespace CodeRetrieverDataflow
             }
 
             // build the list item...
-            runDfBox2 = "";
+            listItem = "";
             // Each box is written as its new number plus "[width]" when the width parses above
             // zero. For example, box "B1" with width "5" gives "B1[5] ".
             for (var ndx = 0; ndx < this.dfObject.NewBoxNum.Count; ndx++)
@@ -686,11 +686,11 @@ namespace CodeRetrieverDataflow
                 boxNum = this.dfObject.NewBoxNum[ndx];
                 int.TryParse(this.dfObject.BoxWidth[ndx], out width);
                 boxWidthFmtd = (width > 0) ? string.Format("[{0}]", width) : "";
-                runDfBox2 += string.Format("{0}{1} ", boxNum, boxWidthFmtd);
+                listItem += string.Format("{0}{1} ", boxNum, boxWidthFmtd);
             }
             // The trailing space from the box loop followed by "|| " produces the " || " separator
             // that the duplicate check splits on.
-            runDfBox2 = string.Format("{0}|| {1}", runDfBox2, this.dfObject.Mnemonic);
+            listItem = string.Format("{0}|| {1}", listItem, this.dfObject.Mnemonic);
 
             // insert mnemonic and validate...
             if (this.insertAboveMnemonicButton.BackColor == SystemColors.Info)
@@ -698,10 +698,10 @@ namespace CodeRetrieverDataflow
                 switch (position)
                 {
                     case 0:
-                        this.mnemonicListBox.Items.Insert(0, runDfBox2);
+                        this.mnemonicListBox.Items.Insert(0, listItem);
                         break;
                     case 20:
-                        this.mnemonicListBox.Items.Insert(this.mnemonicListBox.SelectedIndices[0], runDfBox2);
+                        this.mnemonicListBox.Items.Insert(this.mnemonicListBox.SelectedIndices[0], listItem);
                         break;
                     default:
                         // The pattern matches 1 or 21, meaning the mnemonic is already listed.
@@ -725,7 +725,7 @@ namespace CodeRetrieverDataflow
                         {
                             this.mnemonicListBox.Items.RemoveAt(this.mnemonicListBox.SelectedIndices[ndx]);
                         }
-                        this.mnemonicListBox.Items.Insert(selIndex, runDfBox2);
+                        this.mnemonicListBox.Items.Insert(selIndex, listItem);
                         this.mnemonicListBox.SetSelected(selIndex, true);
                         break;
                     case 21:
@@ -738,7 +738,7 @@ namespace CodeRetrieverDataflow
                             {
                                 this.mnemonicListBox.Items.RemoveAt(this.mnemonicListBox.SelectedIndices[ndx]);
                             }
-                            this.mnemonicListBox.Items.Insert(selIndex, runDfBox2);
+                            this.mnemonicListBox.Items.Insert(selIndex, listItem);
                             this.mnemonicListBox.SetSelected(selIndex, true);
                         }
                         else
@@ -752,7 +752,7 @@ namespace CodeRetrieverDataflow
                         if (Regex.IsMatch(position.ToString(), @"^[01]$"))
                         {
                             this.mnemonicListBox.Items.Clear();
-                            this.mnemonicListBox.Items.Add(runDfBox2);
+                            this.mnemonicListBox.Items.Add(listItem);
                         }
                         break;
                 }
@@ -762,10 +762,10 @@ namespace CodeRetrieverDataflow
                 switch (position)
                 {
                     case 0:
-                        this.mnemonicListBox.Items.Add(runDfBox2);
+                        this.mnemonicListBox.Items.Add(listItem);
                         break;
                     case 20:
-                        this.mnemonicListBox.Items.Insert(this.mnemonicListBox.SelectedIndices[this.mnemonicListBox.SelectedIndices.Count - 1] + 1, runDfBox2);
+                        this.mnemonicListBox.Items.Insert(this.mnemonicListBox.SelectedIndices[this.mnemonicListBox.SelectedIndices.Count - 1] + 1, listItem);
                         break;
                     default:
                         // The pattern matches 1 or 21. Inserting a mnemonic that is already listed

@@ -590,7 +590,7 @@ namespace DataFlowConverter
 		public void GetJSDataflowByHash(string hashStr, ref Block block)
 		{
 
-			bool loopFlag = true;
+			bool notFound = true;
 			if(xmlDoc != null)
 			{
 				IEnumerable<XElement> blockNode;
@@ -600,7 +600,7 @@ namespace DataFlowConverter
 					blockNode = xmlDoc.Descendants().Where(e => e.Name == "Block" && e.HasAttributes && e.Attribute("hashId") != null && e.Attribute("hashId").Value.Contains(hashStr));
 					if(blockNode.Count() > 0)
 					{
-						loopFlag = false;
+						notFound = false;
 						block = new Block(blockType.retrieved);
 						nodeMatch = blockNode.First();
 						IEnumerable<XElement> childElements = nodeMatch.Elements().Where(e=> e.Name == "Boxes" || e.Name == "JavaBoxes" || e.Name == "JavaScriptCode");
@@ -640,7 +640,7 @@ namespace DataFlowConverter
 			{
 				MessageBox.Show("xmlDoc is null.", "GetJSDataflowByHash(): No XML Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
-			if (loopFlag)
+			if (notFound)
 			{
 				block = null;
 			}

@@ -323,37 +323,37 @@ namespace ProcessRubyScript
             _getTruncProcess.StandardInput.Write(_getTruncScript);
             _getTruncProcess.StandardInput.Flush();
             _getTruncProcess.StandardInput.Close();
-            string _output = _getTruncProcess.StandardOutput.ReadToEnd();
+            string output = _getTruncProcess.StandardOutput.ReadToEnd();
             
             char trunc_sep = '\x03';
-            List<string> _retVal = _output.Split(new char[] { trunc_sep }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
+            List<string> retVal = output.Split(new char[] { trunc_sep }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
 
             _getTruncProcess.WaitForExit();
             
-            return _retVal;
+            return retVal;
         }
 
         public List<string> GetRubyExpressions()
         {
-            Process _process = new Process();
-            _process.StartInfo.UseShellExecute = false;
-            _process.StartInfo.RedirectStandardOutput = true;
-            _process.StartInfo.RedirectStandardInput = true;
-            _process.StartInfo.CreateNoWindow = true;
-            _process.StartInfo.FileName = _rubyExe;
-            _process.Start();
-            _process.StandardInput.Write(_getExprScript);
-            _process.StandardInput.Flush();
-            _process.StandardInput.Close();
-            string _output = _process.StandardOutput.ReadToEnd();
+            Process process = new Process();
+            process.StartInfo.UseShellExecute = false;
+            process.StartInfo.RedirectStandardOutput = true;
+            process.StartInfo.RedirectStandardInput = true;
+            process.StartInfo.CreateNoWindow = true;
+            process.StartInfo.FileName = _rubyExe;
+            process.Start();
+            process.StandardInput.Write(_getExprScript);
+            process.StandardInput.Flush();
+            process.StandardInput.Close();
+            string output = process.StandardOutput.ReadToEnd();
             
             char expr_sep  = '\x03';
-            List<string> _retVal = _output.Split(new char[] { expr_sep }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
+            List<string> retVal = output.Split(new char[] { expr_sep }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
             
-            _process.WaitForExit();
-            _process.Dispose();
+            process.WaitForExit();
+            process.Dispose();
             
-            return _retVal;
+            return retVal;
         }
     }
 }
