@@ -340,7 +340,7 @@ namespace CodeRetrieverDataflow
                         errFlagAccum++;
                         // Only the first block with this mnemonicId is used; any later duplicates
                         // are ignored.
-                        block = blocks.First<XElement>();
+                        block = blocks.First();
 
                         IEnumerable<XElement> dfItems = from e in block.Elements()
                                                         where e.Name == "Boxes" || e.Name == "Desc" || e.Name == (getJS ? "JavaScriptCode" : "RubyCode")
@@ -447,7 +447,7 @@ namespace CodeRetrieverDataflow
                     if (blocks.Count() > 0)
                     {
                         errFlagAccum++;
-                        block = blocks.First<XElement>();
+                        block = blocks.First();
 
                         IEnumerable<XElement> dfItems = from e in block.Elements()
                                                         where e.Name == "JavaScriptCode"
@@ -606,7 +606,7 @@ namespace CodeRetrieverDataflow
 
             try
             {
-                string tailStr, prependStr, postStr, modLineStr, newLineStr;
+                string tailStr, prependStr, modLineStr, newLineStr;
                 int bindex, spacesToDelete = 0;
                 Match m;
                 bool jsMode = (retMode == retrieverMode.retrieveJS);
@@ -735,12 +735,10 @@ namespace CodeRetrieverDataflow
 
             if (retMode == retrieverMode.retrieveJS)
             {
-                string jsScript = null;
-
                 // JS mode fetches the selected condition by its list text, while Ruby mode uses
                 // fixed strings chosen by profile and selected index. Both assume an item is
                 // selected.
-                jsScript = GetJSSpecialCode(condList.SelectedItem.ToString());
+                string jsScript = GetJSSpecialCode(condList.SelectedItem.ToString());
 
                 if (!string.IsNullOrEmpty(jsScript))
                 {
@@ -768,9 +766,7 @@ namespace CodeRetrieverDataflow
                         }
                         break;
                     case "SOLE PROPRIETOR":
-                        int index1 = condList.SelectedIndices[0];
-
-                        if (index1 == 0)
+                        if (condList.SelectedIndices[0] == 0)
                         {
                             gc = new CondExp("if (!individual.business_name.strip.empty?)\n\n", null);
                         }
@@ -956,7 +952,7 @@ namespace CodeRetrieverDataflow
         public string NewBoxNum(Match match, int offset)
         {
             int newNum;
-            string[] s = new string[2]{ "", "" }; ;
+            string[] s;
 
             if (shortBoxNumCheckBox.Checked)
             {

@@ -32,7 +32,7 @@ namespace CodeRetrieverDataflow
          var selText     = "";
          var condExp     = "";
          var condLines   = new string[] { };
-         var expInfo     = (CondExp)null;
+         CondExp expInfo = null;
 
          if (condList.Items.Count > 0)
          {

@@ -1,4 +1,3 @@
-using System.Linq;
 using CodeRetrieverDataflow.Properties;
 
 namespace CodeRetrieverDataflow
@@ -628,7 +627,7 @@ namespace CodeRetrieverDataflow
             // no selection, and 20 or 21 means a contiguous selection.
             var position = 0;      // 0 = no selection, 20 = contiguous selection; +1 if the mnemonic is already listed
             int width;
-            string listItem, boxNum, boxWidth, boxWidthFmtd;
+            string listItem, boxNum, boxWidthFmtd;
             var mnemArr = new List<string>();
 
             // With no working object from the renumber panel, the current mnemonic is looked up.
@@ -922,7 +921,6 @@ namespace CodeRetrieverDataflow
                     this.retrieveText.Focus();
                     var selStrt = this.retrieveText.SelectionStart;
                     var selLen = this.retrieveText.SelectionLength;
-                    var globalsRbLen = globalsRuby.Length;
 
                     // The globals are inserted at the very start of the text.
                     this.retrieveText.SelectionStart = 0;
@@ -930,7 +928,7 @@ namespace CodeRetrieverDataflow
                     this.retrieveText.SelectedText = globalsRuby;
                     // The caret is moved forward by the inserted length so the user's selection
                     // still covers the same text.
-                    this.retrieveText.SelectionStart = selStrt + globalsRbLen;
+                    this.retrieveText.SelectionStart = selStrt + globalsRuby.Length;
                     this.retrieveText.SelectionLength = selLen;
                 }
             }

@@ -259,7 +259,7 @@ namespace DataFlowConverter
 			List<int> notZeroIdxList = new List<int>();
 			List<int> emptyIdxList = new List<int>();
 			
-			System.Text.RegularExpressions.Regex rgxRemComments = new System.Text.RegularExpressions.Regex("#");
+			Regex rgxRemComments = new Regex("#");
 			try 
 			{
 				_notRetBlkList.Clear();
@@ -702,9 +702,7 @@ namespace DataFlowConverter
 			h.Dispose();
 
 			// Only the first 8 of the 16 MD5 bytes are used, read with the machine's byte order.
-			ulong i = BitConverter.ToUInt64(Result, 0);
-
-			return i;
+			return BitConverter.ToUInt64(Result, 0);
 		}
 
 		private static HashAlgorithm GetHashAlgorithm(string HashAlgorithmName)
@@ -740,7 +738,7 @@ namespace DataFlowConverter
 						hashVal = md5(Encoding.ASCII.GetBytes(filterStr));
 						_rubyHashList.Add(hashVal.ToString());
 						_filterList.Add(filterStr);
-					};
+					}
 				}
 			}
 			catch(Exception ex)

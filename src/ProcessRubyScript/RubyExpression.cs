@@ -326,7 +326,7 @@ namespace ProcessRubyScript
             string output = _getTruncProcess.StandardOutput.ReadToEnd();
             
             char trunc_sep = '\x03';
-            List<string> retVal = output.Split(new char[] { trunc_sep }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
+            List<string> retVal = output.Split(new char[] { trunc_sep }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             _getTruncProcess.WaitForExit();
             
@@ -348,7 +348,7 @@ namespace ProcessRubyScript
             string output = process.StandardOutput.ReadToEnd();
             
             char expr_sep  = '\x03';
-            List<string> retVal = output.Split(new char[] { expr_sep }, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
+            List<string> retVal = output.Split(new char[] { expr_sep }, StringSplitOptions.RemoveEmptyEntries).ToList();
             
             process.WaitForExit();
             process.Dispose();
