@@ -488,7 +488,7 @@ namespace CodeRetrieverDataflow
         /// <summary>
         /// Show a message associated with an error number (like an array).
         /// </summary>
-        /// <param name="errType">Always "Error!".</param>
+        /// <param name="errType">The title; one that starts with "Error" gets the error icon.</param>
         /// <param name="errNum">The index to the message to show in an internal array.</param>
         /// <param name="var1">Variable that can be inserted into a message.</param>
         /// <param name="var2">Variable that can be inserted into a message.</param>

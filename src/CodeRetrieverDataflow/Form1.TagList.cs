@@ -214,8 +214,9 @@ namespace CodeRetrieverDataflow
 					//************************
 					case "EQU|GENERAL":
 						// Folds the sub-profile into the prefix, "EQU|GENERAL" becoming "EQU
-						// GENERAL|". Line 32 keeps everything before the first '|', so later tags
-						// join this new prefix and match the "EQU GENERAL|..." cases.
+						// GENERAL|". The mnemonic line at the top keeps everything before the
+						// first '|', so later tags join this new prefix and match the "EQU
+						// GENERAL|..." cases.
 						mnemonic = mnemonic.Replace('|', ' ') + "|";
 						profileLabel.Text += " - General";
 						tssLabelStatus.Text = profileLabel.Text;
