@@ -606,8 +606,8 @@ namespace CodeRetrieverDataflow
 
             try
             {
-                string tailStr, prependStr, modLineStr, newLineStr;
-                int bindex, spacesToDelete = 0;
+                string tailStr, boxName, modLineStr, newLineStr;
+                int bindex, truncWidth = 0;
                 Match m;
                 bool jsMode = (retMode == retrieverMode.retrieveJS);
 
@@ -658,18 +658,18 @@ namespace CodeRetrieverDataflow
 
                         if (m.Success)
                         {
-                            prependStr = m.Groups[2].Value;
+                            boxName = m.Groups[2].Value;
                             tailStr = m.Groups[4].Value;
 
                             // This index finds the box's width slot. It is -1 when the name is not
                             // in NewBoxNum, and reading BoxWidth with -1 throws the out-of-range
                             // error handled below.
-                            bindex = dfObjList[i].NewBoxNum.IndexOf(prependStr);
+                            bindex = dfObjList[i].NewBoxNum.IndexOf(boxName);
 
                             // Could also return 0 if there isn't a match.
-                            int.TryParse(dfObjList[i].BoxWidth[bindex], out spacesToDelete);
+                            int.TryParse(dfObjList[i].BoxWidth[bindex], out truncWidth);
 
-                            if (spacesToDelete > 0)
+                            if (truncWidth > 0)
                             {
                                 // The trailing call close (JS) or trailing if clause (Ruby) is
                                 // removed, so only the value expression gets wrapped.
@@ -682,11 +682,11 @@ namespace CodeRetrieverDataflow
 
                                 if (jsMode)
                                 {
-                                    newLineStr = r.Replace(line, string.Format("({0}).substr(0,{1})", tailStr, spacesToDelete), 1);
+                                    newLineStr = r.Replace(line, string.Format("({0}).substr(0,{1})", tailStr, truncWidth), 1);
                                 }
                                 else
                                 {
-                                    newLineStr = r.Replace(line, string.Format("{0}[0,{1}]", tailStr, spacesToDelete), 1);
+                                    newLineStr = r.Replace(line, string.Format("{0}[0,{1}]", tailStr, truncWidth), 1);
                                 }
                             }
                         }

@@ -253,7 +253,6 @@ namespace DataFlowConverter
 			string hashStr;
 			bool validBlock;
 			bool headFlag = false;
-			int iIdx;
 			int iHead;
 			int iTail;
 			List<int> notZeroIdxList = new List<int>();
@@ -298,7 +297,6 @@ namespace DataFlowConverter
 				iHead = 0;
 				iTail = 0;
 
-				iIdx = notZeroIdxList.Count - 1;
 				curBlockRet = null;
 				curBlockNotRet = null;
 				validBlock = notZeroIdxList.Count > 0;
